@@ -28,9 +28,8 @@ public class PaymentsController : ControllerBase
 		string env = "qa"; // This value configures target url to payments api
 
 		Random rnd = new System.Random();
-		// Random.Next excludes its upper bound, so Next(9,10) always returns 9 and the header is
-		// always "irq9".
-		int randomNum = rnd.Next(9,10);
+		// Random.Next excludes its upper bound, so Next(9,11) returns 9 or 10.
+		int randomNum = rnd.Next(9,11);
 		String mutableHeader = "irq"+randomNum;
 		// The context takes the app key, private key, public key and header in that order;
 		// swapping the two keys still compiles, since all are strings.
